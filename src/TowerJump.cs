@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TowerJump : Game {
+	public bool IsWaterDown;
+	public bool IsOilUp;
+}

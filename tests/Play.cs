@@ -1,0 +1,36 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The engine's state is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the game as the example does, on a first run.</summary>
+public static class Play
+{
+    public static Main Start()
+    {
+        PlayerPrefs.DeleteAll();
+        var main = Scenes.Root();
+        Host.Frame();
+        return main;
+    }
+
+    /// <summary>Opens a level from the start as the level list does, past the fade and its first frames.</summary>
+    public static T Level<T>(string name) where T : Game
+    {
+        Start().LoadGame(name);
+        Host.Run(0.7f);
+        return Object.FindObjectOfType<T>();
+    }
+
+    public static GameObject Find(string name)
+    {
+        return GameObject.Find(name);
+    }
+
+    public static string[] Played(AudioSource source)
+    {
+        return source.played.Select(c => c.name).ToArray();
+    }
+}

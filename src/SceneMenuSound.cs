@@ -30,6 +30,7 @@ public class SceneMenuSound : MonoBehaviour
 			_isSound = false;
 			_image.sprite = NoSound;
 		}
+		AudioListener.volume = _isSound ? 1 : 0;
 	}
 
 	private void OnObjectClick()
@@ -47,5 +48,6 @@ public class SceneMenuSound : MonoBehaviour
 
 		// Saved on every toggle so the choice survives restarts.
 		PlayerPrefs.SetString(IS_AUDIO_ENABLED, _isSound.ToString());
+		AudioListener.volume = _isSound ? 1 : 0;
 	}
 }

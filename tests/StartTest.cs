@@ -30,9 +30,7 @@ public class StartTest
     public void ALaterStartKeepsTheHintsSpent()
     {
         Play.Start().HintsAvailable = 1;
-        var main = Scenes.Root();
-        Host.Frame();
-        Assert.Equal(1, main.HintsAvailable);
+        Assert.Equal(1, Play.Start(false).HintsAvailable);
     }
 
     [Fact]

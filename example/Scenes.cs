@@ -106,7 +106,7 @@ public static class Scenes
         level.GetComponent<GrandfatherCar>().Hints = new[] { new Hint { Position = new Vector2(-200, 0) } };
         var road = Button(level, "Road", 0, -400, typeof(GrandfatherCarRoad)).GetComponent<GrandfatherCarRoad>();
         road.Explode = Asset<AudioClip>("Explode");
-        road.Bomb = Hidden(Child(level, "Bomb", typeof(Animation), typeof(GrandfatherCarExplode)));
+        road.Bomb = Hidden(Child(level, "Bomb", typeof(GrandfatherCarExplode)));
         road.Bomb.GetComponent<GrandfatherCarExplode>().Cracks = new[] { Hidden(Child(level, "Cracks")) };
         var car = Hidden(Car(level, "GrandfatherCar", -200));
         Button(level, "Grandfather", -200, 0, typeof(GrandfatherCarGrandfather)).GetComponent<GrandfatherCarGrandfather>().GrandfatherCar = car;

@@ -4,7 +4,8 @@ public class CrandfatherCarCar : MonoBehaviour {
   public AudioClip EngineAudio;
 
   /// <summary>
-  /// Static so that only the first car to leave raises OnFail. It is reset in each car's Start.
+  /// Static so that only the first car to leave raises OnFail. It is reset in each car's Start,
+  /// as IsEnginePlaying is, so that each round plays the engine sound once.
   /// </summary>
   public static bool IsFailRunned;
 
@@ -19,6 +20,7 @@ public class CrandfatherCarCar : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
     IsFailRunned = false;
+    IsEnginePlaying = false;
     _smoothMove = GetComponent<SmoothMove>();
     _allSmoothMove = FindObjectsOfType<SmoothMove>();
 

@@ -20,7 +20,7 @@ public class OverlayTest
         Assert.Equal(1, AudioListener.volume);
         Scenes.Tap(sound);
 
-        Play.Level<GrandfatherCar>("Games/GrandfatherCar", false);
+        Play.Level<GrandfatherCar>("Games/GrandfatherCar", null, false);
         Assert.Equal("NoSound", GameObject.Find("Sound").GetComponent<Image>().sprite.name);
         Assert.Equal(0, AudioListener.volume);
     }

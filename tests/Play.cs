@@ -1,6 +1,8 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The engine's state is static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -17,16 +19,48 @@ public static class Play
     }
 
     /// <summary>Opens a level from the start as the level list does, past the fade and its first frames.</summary>
-    public static T Level<T>(string name, bool firstRun = true) where T : Game
+    public static T Level<T>(string name, Func<GameObject> prefab = null, bool firstRun = true) where T : Game
     {
-        Start(firstRun).LoadGame(name);
+        var main = Start(firstRun);
+        if (prefab != null) Host.Prefab(name, prefab);
+        main.LoadGame(name);
         Host.Run(0.7f);
         return Object.FindObjectOfType<T>();
     }
 
-    public static GameObject Find(string name)
+    /// <summary>A tappable child at (x, y) with T and the other components given.</summary>
+    public static T Add<T>(GameObject parent, string name, float x, float y, params Type[] more) where T : Component
     {
-        return GameObject.Find(name);
+        return Scenes.Button(parent, name, x, y, more.Prepend(typeof(T)).ToArray()).GetComponent<T>();
+    }
+
+    public static AudioClip Clip(string name)
+    {
+        return Scenes.Asset<AudioClip>(name);
+    }
+
+    public static Sprite Sprite(string name)
+    {
+        return Scenes.Asset<Sprite>(name);
+    }
+
+    /// <summary>
+    /// Fires an animation event as the engine would, once the host sees its clip play (any clip
+    /// when null; without an Animation, the clip that plays when the object is shown).
+    /// </summary>
+    public static void Event(GameObject o, string clip, string message)
+    {
+        var animation = o.GetComponent<Animation>();
+        Assert.True(!animation ? o.activeInHierarchy : clip == null ? animation.isPlaying : animation.IsPlaying(clip), clip + " plays on " + o.name);
+        Host.Frame(() => o.SendMessage(message));
+    }
+
+    /// <summary>A second on, the game shows that outcome's screen once (none when null).</summary>
+    public static void Ends(string screen)
+    {
+        Host.Run(1.1f);
+        Assert.Equal(screen == null ? 0 : 1, Loaded().Count(n => n == "GameSuccess" || n == "GameFail"));
+        if (screen != null) Assert.Contains(screen, Loaded());
     }
 
     /// <summary>The names of the scenes under "Games".</summary>

@@ -5,22 +5,22 @@ using UnityEngine;
 
 namespace AppAdvisory.SharingSystem
 {
-    public static class VSSHARE
-    {
-        public static event Action<Texture2D> OnScreenshotTaken;
+	public static class VSSHARE
+	{
+		public static event Action<Texture2D> OnScreenshotTaken;
 
-        public static bool IsScreenshotIconShown { get; private set; }
+		public static bool IsScreenshotIconShown { get; private set; }
 
-        public static void DOTakeScreenShot()
-        {
-            var texture = new Texture2D(720, 1280);
-            if (OnScreenshotTaken != null) OnScreenshotTaken(texture);
-        }
+		public static void DOTakeScreenShot()
+		{
+			var texture = new Texture2D(720, 1280);
+			if (OnScreenshotTaken != null) OnScreenshotTaken(texture);
+		}
 
-        public static void DOOpenScreenshotButton() { IsScreenshotIconShown = true; }
+		public static void DOOpenScreenshotButton() { IsScreenshotIconShown = true; }
 
-        public static void DOHideScreenshotIcon() { IsScreenshotIconShown = false; }
+		public static void DOHideScreenshotIcon() { IsScreenshotIconShown = false; }
 
-        internal static void Reset() { OnScreenshotTaken = null; IsScreenshotIconShown = false; }
-    }
+		internal static void Reset() { OnScreenshotTaken = null; IsScreenshotIconShown = false; }
+	}
 }

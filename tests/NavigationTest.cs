@@ -98,6 +98,8 @@ public class NavigationTest
 		Assert.Equal("SceneMenu", Main.CurrentScene);
 		Host.Run(0.6f);
 		Assert.Equal("Levels", Main.CurrentScene);
+		Host.Run(0.6f);
+		Assert.Equal(0, Play.Fade());
 
 		Play.Level<GrandfatherCar>().OnSuccess();
 		Host.Run(1.1f);

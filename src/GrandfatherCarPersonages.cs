@@ -29,8 +29,7 @@ public class GrandfatherCarPersonages : MonoBehaviour {
 		// The int overload of Random.Range excludes the max, so any index from 0 to Count-1 can be
 		// picked; an empty pool throws here.
 		GameObject personage = _personages[(int) Random.Range(0, _personages.Count)];
-		personage.AddComponent<ShakeObject>();
-		ShakeObject sko = personage.GetComponent<ShakeObject>();
+		ShakeObject sko = personage.AddComponent<ShakeObject>();
 		sko.ShakeTime = 999;
 		sko.MaxRange = 5;
 		sko.Shake(true);

@@ -75,7 +75,7 @@ public class GrandfatherCarTest
 		var fart = Play.Assets(Play.Add<GrandfatherCarFart>(game.gameObject, "Fart", 300, -200));
 		fart.Fart = Scenes.Hidden(Scenes.Child(game.gameObject, "FartCloud"));
 		var crowd = Scenes.Child(game.gameObject, "Crowd", typeof(GrandfatherCarPersonages));
-		foreach (var name in new[] { "Personage1", "Personage2", "Bystander" }) Scenes.Child(crowd, name);
+		foreach (var name in new[] { "Personage", "Bystander" }) Scenes.Child(crowd, name);
 		Scenes.Tap(fart.gameObject);
 		Assert.False(fart.Fart.activeSelf);
 		Scenes.Tap(GameObject.Find("Road"));
@@ -86,9 +86,9 @@ public class GrandfatherCarTest
 		for (int second = 0; second < 4; second++)
 		{
 			Host.Run(1);
-			var shaking = crowd.GetComponentsInChildren<ShakeObject>();
-			Assert.Single(shaking);
-			Assert.StartsWith("Personage", shaking[0].name);
+			var shaker = Assert.Single(crowd.GetComponentsInChildren<ShakeObject>());
+			Assert.Equal("Personage", shaker.name);
+			Assert.True(shaker.IsShake);
 		}
 	}
 }

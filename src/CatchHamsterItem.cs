@@ -18,6 +18,7 @@ public class CatchHamsterItem : MonoBehaviour {
 
   private Vector3 _targetShow, _targetHide;
   private bool _isHide;
+  private bool _isCaught;
   
 	// Use this for initialization
 	void Start () {
@@ -81,6 +82,9 @@ public class CatchHamsterItem : MonoBehaviour {
   }
   
   void OnObjectClick() {
+    // An item counts once: a second click while it sinks is ignored.
+    if (_isCaught) return;
+    _isCaught = true;
     // The sound is chosen by object name; any name other than Troll or Lol plays the Poo clip.
     if (this.name == "Troll")
     {
@@ -94,6 +98,7 @@ public class CatchHamsterItem : MonoBehaviour {
     }
     // A click counts as a catch, so it must come before Hide starts the next show.
     _gameScript.OnCatch(IsWinnable);
+    CancelInvoke("Hide");
     Hide();
   }
 
@@ -114,7 +119,7 @@ public class CatchHamsterItem : MonoBehaviour {
     IsActive = true;
     gameObject.SetActive(true);
     Invoke("Woosh", 0.1f);
-    // This also fires after a click, which plays the hide sound a second time.
+    // A click cancels this.
     Invoke("Hide", 0.8f);
   }
 

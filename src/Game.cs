@@ -26,6 +26,8 @@ public class Game : MonoBehaviour {
 
   protected Main _mainScript;
 
+  private bool _isResultTaken;
+
 	void Start () {    
     _mainScript = FindObjectOfType<Main>();
 
@@ -48,15 +50,19 @@ public class Game : MonoBehaviour {
 	}
 
   /// <summary>
-  /// The handler is registered before the capture so the callback is not missed. Each call adds one
-  /// more subscription.
+  /// The handler is registered before the capture so the callback is not missed. Only the first
+  /// call of either outcome counts; later ones are ignored.
   /// </summary>
   public void OnFail() {
+    if (_isResultTaken) return;
+    _isResultTaken = true;
     AppAdvisory.SharingSystem.VSSHARE.OnScreenshotTaken += OnScreenshotTakenDelegateFail;
     AppAdvisory.SharingSystem.VSSHARE.DOTakeScreenShot();
   }
 
   public void OnSuccess() {
+    if (_isResultTaken) return;
+    _isResultTaken = true;
     AppAdvisory.SharingSystem.VSSHARE.OnScreenshotTaken += OnScreenshotTakenDelegateSuccess;
     AppAdvisory.SharingSystem.VSSHARE.DOTakeScreenShot();
   }

@@ -36,7 +36,6 @@ public class TrololoPianoTeacher : MonoBehaviour {
 		CountdownText.text = _countdown.ToString();
 		_countdown--;
 		if (_countdown < 0) {
-			CountdownText.gameObject.SetActive(false);
 			Invoke("Run", 1);
 		}
 		else {
@@ -50,6 +49,7 @@ public class TrololoPianoTeacher : MonoBehaviour {
 	/// </summary>
 	void Run()
 	{
+		CountdownText.gameObject.SetActive(false);
 		if (Clicks.Length > _clickPosition) {
 			ClickObj click = Clicks[_clickPosition];
 			click.Key.OnObjectClick();

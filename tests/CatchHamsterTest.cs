@@ -8,6 +8,7 @@ public class CatchHamsterTest
 {
 	[Theory]
 	[InlineData("Poo", 3, "GameSuccess")]
+	[InlineData("Poo Poo", 3, "GameSuccess")]
 	[InlineData("", 0, "GameFail")]
 	[InlineData("Troll Lol", 4, "GameFail")]
 	public void ThreePooCaughtWinAndAFourthOtherCatchLosesAtOnce(string caught, int taps, string outcome)
@@ -28,7 +29,7 @@ public class CatchHamsterTest
 		{
 			Host.Frame();
 			foreach (var item in Object.FindObjectsOfType<CatchHamsterItem>().Where(i => i.transform.localPosition.y > 150))
-				if (shown.Add(item.transform) && caught.Contains(item.name)) Scenes.Tap(item.gameObject);
+				if (shown.Add(item.transform)) foreach (var name in caught.Split().Where(n => n == item.name)) Scenes.Tap(item.gameObject);
 		}
 		Assert.Equal(taps, Play.Played(game.AudioSource).Count(clip => clip == "PooClip" || clip == "TrollLaughtClip" || clip == "LolClickClip"));
 		if (taps == 0)

@@ -74,6 +74,7 @@ public class NavigationTest
 		int shots = 0;
 		VSSHARE.OnScreenshotTaken += tex => shots++;
 		if (isSuccess) game.OnSuccess(); else game.OnFail();
+		game.OnFail();
 		Assert.Equal(1, shots);
 		Assert.True(VSSHARE.IsScreenshotIconShown);
 		Assert.False(GameObject.Find("Road").GetComponent<BoxCollider2D>().enabled);

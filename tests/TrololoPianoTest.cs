@@ -24,8 +24,8 @@ public class TrololoPianoTest
 		var countdown = GameObject.Find("Countdown").GetComponent<Text>();
 		Assert.Equal("3", countdown.text);
 		Host.Run(3);
-		Assert.False(countdown.gameObject.activeSelf);
 		Host.Run(1);
+		Assert.False(countdown.gameObject.activeSelf);
 		Assert.Equal(new Vector3(1, 2, -10), GameObject.Find("Teacher").transform.localPosition);
 		Host.Run(2);
 		Assert.Equal(-2000, GameObject.Find("Teacher").transform.localPosition.x);

@@ -36,7 +36,7 @@ public class Game : MonoBehaviour {
 
     AudioSource = gameObject.GetComponent<AudioSource>();
     // BeginFade(-1) starts a fade-in; the returned time is not used.
-    float fadeTime = FindObjectOfType<Fading>().BeginFade(-1);
+    FindObjectOfType<Fading>().BeginFade(-1);
 	}
 
   void HideScreenshot() {

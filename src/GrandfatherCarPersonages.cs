@@ -23,12 +23,11 @@ public class GrandfatherCarPersonages : MonoBehaviour {
 	{
 		// The previous shaker is removed first so only one personage shakes at a time.
 		if (_currentPersonage) {
-			ShakeObject currentSko = _currentPersonage.GetComponent<ShakeObject>();
-			Destroy(currentSko);
+			Destroy(_currentPersonage.GetComponent<ShakeObject>());
 		}
 		// The int overload of Random.Range excludes the max, so any index from 0 to Count-1 can be
 		// picked; an empty pool throws here.
-		GameObject personage = _personages[(int) Random.Range(0, _personages.Count)];
+		GameObject personage = _personages[Random.Range(0, _personages.Count)];
 		ShakeObject sko = personage.AddComponent<ShakeObject>();
 		sko.ShakeTime = 999;
 		sko.MaxRange = 5;

@@ -4,7 +4,7 @@ public class Levels : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// A negative direction fades in on entering the level list.
-		float transitionTime = FindObjectOfType<Fading>().BeginFade(-1);
+		FindObjectOfType<Fading>().BeginFade(-1);
 	}
 	
 	// Update is called once per frame

@@ -47,8 +47,7 @@ public class Main : MonoBehaviour
 		}
 		get {
 			// Returns 0 when the key was never saved.
-			int hintsCount = PlayerPrefs.GetInt("hints");
-			return hintsCount;
+			return PlayerPrefs.GetInt("hints");
 		}
 	}
 
@@ -130,7 +129,6 @@ public class Main : MonoBehaviour
 		string name = _loadSceneData.name;
 		bool deleteScenes = _loadSceneData.deleteScenes;
 		bool isSceneMenu = _loadSceneData.isSceneMenu;
-		bool isFade = _loadSceneData.isFade;
 		// All scenes live under the object named "Games".
 		Transform parent = GameObject.Find("Games").transform;
 		if (deleteScenes) {

@@ -27,7 +27,6 @@ public class SmoothMove : MonoBehaviour
 
 		// velocity must persist between frames for SmoothDamp; SmoothTime is roughly the time to
 		// reach Target.
-		var dampvalue = Vector3.SmoothDamp(transform.localPosition, Target, ref velocity, SmoothTime);
-		transform.localPosition = dampvalue;
+		transform.localPosition = Vector3.SmoothDamp(transform.localPosition, Target, ref velocity, SmoothTime);
 	}
 }

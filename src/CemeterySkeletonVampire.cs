@@ -5,12 +5,12 @@ public class CemeterySkeletonVampire : MonoBehaviour {
   public AudioClip Fly;
 
   private CemeterySkeleton _gameScript;
-  private CemeterySkeletonPersonage _parsonage;
+  private CemeterySkeletonPersonage _personage;
 
   // Use this for initialization
   void Start () {
     _gameScript = Object.FindObjectOfType<CemeterySkeleton>();
-    _parsonage = Object.FindObjectOfType<CemeterySkeletonPersonage>();
+    _personage = Object.FindObjectOfType<CemeterySkeletonPersonage>();
 
     _gameScript.AudioSource.PlayOneShot(Fly);
   }
@@ -25,7 +25,7 @@ public class CemeterySkeletonVampire : MonoBehaviour {
   /// </summary>
   void OnTouchSkeleton() {
     Skeleton.SetActive(false);
-    _parsonage.Happy();
+    _personage.Happy();
   }
 
   void OnEnd() {
